@@ -261,7 +261,7 @@ namespace ResampleTest
                                 sum += rowBuffer[i][x, contribY[y].p[k].pixel] * weight;
                         }
                         // Clamped to the ushort range before the cast.
-                        output[i][x, y] = (ushort)Math.Min(Math.Max(sum, 0), 65535);
+                        output[i][x, y] = (ushort)Math.Min(Math.Max((sum / contribY[y].wsum), 0), 65535);
                     }
 
                     if (aborting)

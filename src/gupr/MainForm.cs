@@ -254,6 +254,11 @@ namespace gupr
         {
         }
 
+        private void lvSetsItemsAdd(ListViewItem l)
+        {
+            lsSets.Source.Items.Add(new SelectorItem(l.Text, l.Tag));
+        }
+
         private void ReadOnLineGroups(bool ForceDownloadIcons)
         {
             if (this.flickr.API == null)
@@ -323,8 +328,8 @@ namespace gupr
             }
             try
             {
-                FileStream FileStreamIn = new FileStream(SettingsFileName, FileMode.Open);
                 this.PersistentSettings = new Settings();
+                FileStream FileStreamIn = new FileStream(SettingsFileName, FileMode.Open);
                 SoapFormatter s = new SoapFormatter();
                 this.PersistentSettings = (Settings)s.Deserialize(FileStreamIn);
                 FileStreamIn.Close();
@@ -966,7 +971,7 @@ namespace gupr
                             }
                             // The update path ends here, so tag building, the new upload and set
                             // creation below are skipped.
-                            return hadErrors;
+                            return !hadErrors;
                         }
                     }
                     catch (Exception ex)
@@ -1072,7 +1077,7 @@ namespace gupr
             // 2. prepare the description field
             if (this.PersistentSettings.AddDescritionTemplate)
             {
-                StringBuilder sb = new StringBuilder(this.edtDescr.Text);
+                StringBuilder sb = new StringBuilder(img.Description);
                 String templ = this.PersistentSettings.DescriptionTemplate;
                 // The template goes before or after the description text. Macros are expanded
                 // after the join so that the template can use them as well.
@@ -1093,7 +1098,7 @@ namespace gupr
                 {
                     this.flickr.API.PhotosSetMeta(
                         img.PictureID
-                        , this.edtTitle.Text
+                        , img.Title
                         , desc);
                 }
                 catch (Exception ex)
@@ -1329,6 +1334,7 @@ namespace gupr
             progress.Start(this, "Uploading files");
             UploadStatus uploadStatus = UploadStatus.Unknown;
             List<ImageFile> uploadedFiles = new List<ImageFile>();
+            List<ImageFile> freshUploads = new List<ImageFile>();
             try
             {
                 this.fileList.Focus();
@@ -1385,6 +1391,10 @@ namespace gupr
                         // to avoid uploading again
                         f.Selected = false;
                         uploadedFiles.Add(f);
+                        if (uploadStatus == UploadStatus.Upload)
+                        {
+                            freshUploads.Add(f);
+                        }
                     }
                     itemsToUpload[i].Selected = true;
                 }
@@ -1392,10 +1402,8 @@ namespace gupr
                 itemsToUpload.Clear();
                 foreach (ImageFile f in uploadedFiles)
                 {
-                    // uploadStatus holds only the value from the last UploadPhoto call in the loop
-                    // above. Batch actions therefore run for every uploaded file only when that
-                    // last call was a fresh upload rather than an update.
-                    if (uploadStatus == UploadStatus.Upload)
+                    // Batch actions run for each file that was freshly uploaded, not updated.
+                    if (freshUploads.Contains(f))
                     {
                         this.BatchPhotoActions(f);
                     }
@@ -3089,6 +3097,16 @@ namespace gupr
         private void lsSets_Leave(object sender, EventArgs e)
         {
             StoreSetsToSelectedItems();
+        }
+
+        private void StoreSetsToSelectedItems()
+        {
+            CommitEdits(lsSets);
+        }
+
+        private void StoreGroupsToSelectedItems()
+        {
+            CommitEdits(lsGroups);
         }
 
         private void lsGroups_Leave(object sender, EventArgs e)
