@@ -1280,7 +1280,7 @@ namespace gupr
                 }
             }
             // An unknown braced id falls back to itself.
-            if (outSetID != string.Empty)
+            if (!String.IsNullOrEmpty(outSetID))
             {
                 return outSetID;
             }
@@ -1360,6 +1360,9 @@ namespace gupr
                 for (int i = 0; i < itemsToUpload.Count; i++)
                 {
                     Application.DoEvents();
+                    // Only this photo is selected, so the Sets and Groups lists show its own
+                    // picks when UploadPhoto adds their words to its tags.
+                    this.fileList.SelectedIndices.Clear();
                     itemsToUpload[i].Selected = true;
                     // Re-read by Index from the live list.
                     ListViewItem item = this.fileList.Items[itemsToUpload[i].Index];
@@ -2191,7 +2194,7 @@ namespace gupr
             this.fileList.Focus();
             try
             {
-                FileStream FileStreamOut = new FileStream(SettingsFileName, FileMode.OpenOrCreate);
+                FileStream FileStreamOut = new FileStream(SettingsFileName, FileMode.Create);
 
                 this.PersistentSettings.Top = this.Top;
                 this.PersistentSettings.Left = this.Left;
