@@ -336,6 +336,7 @@ namespace gupr.Tests
             Get<ListItemSelector>(form, "lsSets").SelectByName("Holidays 2007");
             Click(form, "lsSets_Leave_1");
             Get<ListItemSelector>(form, "lsGroups").SelectByName("Cats, Dogs and Other Pets");
+            Get<ListItemSelector>(form, "lsGroups").SelectByName("Flickr Central");
             Click(form, "lsGroups_Leave_1");
             Get<ComboBox>(form, "cbSee").SelectedIndex = 2;
             Click(form, "cbSee_Validated");
@@ -366,6 +367,7 @@ namespace gupr.Tests
             XElement pets = account.Descendants("group").Single(g => (string)g.Attribute("name") == "Cats, Dogs and Other Pets");
             Assert.True(Holds(pets, harbour));
             Assert.False(Holds(pets, market));
+            Assert.True(Holds(account.Descendants("group").Single(g => (string)g.Attribute("name") == "Flickr Central"), harbour));
             Assert.Equal(2, Directory.GetFiles(Path.Combine(Environment.GetEnvironmentVariable("FLICKRNET_STUB_DIR"), "photos")).Length);
             Assert.All(Photos(form).Items.Cast<ListViewItem>(), item => Assert.False(item.Checked));
             form.Close();
@@ -427,10 +429,11 @@ namespace gupr.Tests
         }
 
         [Fact]
-        public void Closing_KeepsThePhotoList_ThePacks_AndAShortenedSetting_ForTheNextStart()
+        public void Closing_KeepsThePhotoList_GroupsAndPacks_AndAShortenedSetting_ForTheNextStart()
         {
             NewHome();
             MainForm form = Open();
+            LogIn(form);
             form.PersistentSettings.WatermarkText = "A watermark longer than the next one";
             form.Close();
 
@@ -444,7 +447,10 @@ namespace gupr.Tests
             Get<TreeView>(form, "tree").Nodes.Add("Weekend");
             form.Close();
 
+            // Off-line, the Groups tab lists the groups of the last log-in.
             MainForm again = Open();
+            Assert.Equal(FlickrState.OffLine, again.FlickrStatus);
+            Assert.Equal(3, Get<ListItemSelector>(again, "lsGroups").Source.Items.Count);
             Assert.Equal("Short", again.PersistentSettings.WatermarkText);
             ImageFile back = (ImageFile)Photos(again).Items[0].Tag;
             Assert.Equal(new string[] { "Harbour", "Boats\r\nat dawn", "From the pier" },
