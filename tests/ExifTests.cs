@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Text;
@@ -33,6 +34,36 @@ namespace gupr.Tests
             Color left = thumb.GetPixel(14, 32);
             Assert.True(right.R > 200 && right.B < 80, right.ToString());
             Assert.True(left.B > 200 && left.R < 80, left.ToString());
+        }
+
+        [Fact]
+        public void AnOrientation3Photo_StaysUpright_OnEveryPreview()
+        {
+            TestSupport.NewHome();
+            MainForm form = TestSupport.Open();
+            form.AddFilesFromArray(new string[] { Path.Combine(Path.GetDirectoryName(ExifJpeg), "orientation3.jpg"), TestSupport.Jpeg(TestSupport.NewFolder(), "a.jpg") });
+            PictureBox preview = TestSupport.Get<PictureBox>(form, "preview");
+            BackgroundWorker loader = TestSupport.Get<BackgroundWorker>(form, "imgLoader");
+
+            for (int view = 0; view < 2; view++)
+            {
+                for (int i = 0; i < 20 && loader.IsBusy; i++)
+                {
+                    TestSupport.Pump();
+                }
+                preview.Image = null;
+                ImageFile img = TestSupport.Select(form, 0);
+                for (int i = 0; i < 20 && preview.Image == null; i++)
+                {
+                    TestSupport.Pump();
+                }
+                // The file is stored red above blue, upside down.
+                Assert.Equal(0, img.angle);
+                Color top = ((Bitmap)preview.Image).GetPixel(preview.Image.Width / 2, 5);
+                Assert.True(top.B > 200 && top.R < 80, top.ToString());
+                TestSupport.Select(form, 1);
+            }
+            form.Close();
         }
 
         [Fact]

@@ -66,7 +66,7 @@ namespace gupr.Tests
         }
 
         [Fact]
-        public void AddFiles_ListsEachPhotoChecked_WithTagsFromItsFileName()
+        public void AddFiles_ListsEachPhotoChecked_WithTagsFromItsFileName_AndSelectsOnlyTheLastAdded()
         {
             NewHome();
             MainForm form = Open();
@@ -80,6 +80,10 @@ namespace gupr.Tests
             Assert.Equal("Harbour Boats 2009 jpg", ((ImageFile)photos.Items[0].Tag).Tags);
             Assert.Equal("market day jpg", ((ImageFile)photos.Items[1].Tag).Tags);
             Assert.False(Get<Label>(form, "dragLabel1").Visible);
+
+            Select(form, 0);
+            form.AddFilesFromArray(new string[] { Jpeg(folder, "pier.jpg") });
+            Assert.Equal(new int[] { 2 }, photos.SelectedIndices.Cast<int>().ToArray());
             form.Close();
         }
 
@@ -176,6 +180,23 @@ namespace gupr.Tests
         }
 
         [Fact]
+        public void FlippingTwice_GivesTheOriginalThumbnail()
+        {
+            NewHome();
+            MainForm form = Open();
+            form.AddFilesFromArray(new string[] { Jpeg(NewFolder(), "a.jpg") });
+            ImageFile img = Select(form, 0);
+            ImageList thumbs = Get<ImageList>(form, "photoThumbs");
+            Color top = ((Bitmap)thumbs.Images[img.index]).GetPixel(64, 50);
+
+            Click(form, "toolStripButton6_Click_1");
+            Assert.NotEqual(top, ((Bitmap)thumbs.Images[img.index]).GetPixel(64, 50));
+            Click(form, "toolStripButton6_Click_1");
+            Assert.Equal(top, ((Bitmap)thumbs.Images[img.index]).GetPixel(64, 50));
+            form.Close();
+        }
+
+        [Fact]
         public void RemoveAndRemoveAll_TakeThePhotosOutOfTheListAndOfTheFiles()
         {
             NewHome();
@@ -192,6 +213,26 @@ namespace gupr.Tests
             Click(form, "toolStripButton9_Click");
             Assert.Empty(Photos(form).Items);
             Assert.Empty(form.files.images);
+            Assert.Null(Get<PictureBox>(form, "fileListShadow").Image);
+            form.Close();
+        }
+
+        [Fact]
+        public void DraggingAPhotoOntoAnother_MovesIt_AndLeavesNoSnapshotInTheShadowPicture()
+        {
+            NewHome();
+            MainForm form = Open();
+            string folder = NewFolder();
+            form.AddFilesFromArray(new string[] { Jpeg(folder, "a.jpg"), Jpeg(folder, "b.jpg"), Jpeg(folder, "c.jpg") });
+            ListView photos = Photos(form);
+            ImageFile moved = Select(form, 0);
+
+            Rectangle target = photos.Items[2].Bounds;
+            Point drop = photos.PointToScreen(new Point(target.X + target.Width / 2, target.Y + target.Height / 2));
+            Call(form, "fileList_DragDrop", photos, new DragEventArgs(new DataObject(), 0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move));
+
+            Assert.Same(moved, photos.Items[2].Tag);
+            Assert.Null(Get<PictureBox>(form, "fileListShadow").Image);
             form.Close();
         }
 
@@ -218,6 +259,31 @@ namespace gupr.Tests
             Assert.Contains(made, sets.Selection.Items.Cast<object>());
             Assert.Same(made, img.LinkedNewSet);
             Assert.Equal(((FlickrNet.Photoset)made.obj).PhotosetId + ",", img.Sets);
+            form.Close();
+        }
+
+        [Fact]
+        public void AddWordsToTags_FromASetsMenu_AreStoredOnThePhoto()
+        {
+            NewHome();
+            MainForm form = Open();
+            LogIn(form);
+            string folder = NewFolder();
+            form.AddFilesFromArray(new string[] { Jpeg(folder, "a.jpg"), Jpeg(folder, "b.jpg") });
+            ImageFile img = Select(form, 0);
+            ListItemSelector sets = Get<ListItemSelector>(form, "lsSets");
+            sets.Source.SelectedIndex = sets.Source.FindStringExact("Holidays 2007");
+            Get<ContextMenuStrip>(sets, "contextMenuStrip1").Tag = sets.Source;
+
+            Click(sets, "addToTagsToolStripMenuItem_Click");
+            Assert.False(Get<Label>(Get<SelfTitledTextBox>(form, "edtTags"), "hintLabel").Visible);
+            Photos(form).Focus();
+            Pump();
+
+            Assert.Equal("a jpg holidays 2007", img.Tags);
+            Select(form, 1);
+            Select(form, 0);
+            Assert.Equal("a jpg holidays 2007", Get<SelfTitledTextBox>(form, "edtTags").Text);
             form.Close();
         }
 

@@ -309,7 +309,7 @@ public static void WatermarkText(string Copyright, Graphics grPhoto, string font
                 //Do this for a 0 value..
             }
             // The values are EXIF orientation codes. RotateFlip changes img in place, and for 5 to
-            // 8 width and height swap. Only case 3 also adds 180 to imgF.angle.
+            // 8 width and height swap. imgF.angle keeps only the user's turns.
             switch (orientInt)
             {
                 case 1:
@@ -319,7 +319,6 @@ public static void WatermarkText(string Copyright, Graphics grPhoto, string font
                     break;
                 case 3:
                     img.RotateFlip(RotateFlipType.Rotate180FlipNone);
-                    imgF.angle = imgF.angle + 180;
                     break;
                 case 4:
                     img.RotateFlip(RotateFlipType.Rotate180FlipX);

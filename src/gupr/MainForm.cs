@@ -1895,6 +1895,7 @@ namespace gupr
             // Selecting the last added item shows its preview.
             if (lastOne != null)
             {
+                this.fileList.SelectedIndices.Clear();
                 lastOne.Selected = true;
             }
             AreThereImagesInTheList();
@@ -1997,6 +1998,7 @@ namespace gupr
                 {
                     fileList.Alignment = ListViewAlignment.Top;
                     fileList.Visible = true;
+                    this.fileListShadow.Image = null;
                     temp.Dispose();
 
                 }
@@ -2018,9 +2020,9 @@ namespace gupr
                 int newAngle = (x.angle + delta) % 360;
                 x.angle = newAngle;
                 System.Drawing.Image t = this.photoThumbs.Images[x.index];
-                // Only delta is applied to the thumbnail, because it already shows earlier turns.
-                // The upload applies the full angle to the original file.
-                ImageUtilities.RotateFromAngle(t, delta, x.FlipX, x.FlipY);
+                // Only this click's turn and flip are applied to the thumbnail, because it already
+                // shows earlier ones. The upload applies the full angle and flips to the original file.
+                ImageUtilities.RotateFromAngle(t, delta, FlipX, FlipY);
                 this.photoThumbs.Images[x.index] = t;
                 fileList.Invalidate(item.Bounds);
             }
@@ -2689,6 +2691,7 @@ namespace gupr
             finally
             {
                 fileList.Visible = true;
+                this.fileListShadow.Image = null;
                 temp.Dispose();
             }
             this.UpdatePreview();

@@ -583,6 +583,8 @@ namespace MidaDor.ListSelector
 
                 // The tag text is rebuilt through Global.AddTagsToString rather than set directly.
                 tagTextBox.Text = Global.AddTagsToString(tagTextBox.Text, si.text);
+                // Focus hides the field's hint, and leaving the field stores the tags on the photos.
+                tagTextBox.Focus();
             }
 
         }
@@ -639,6 +641,7 @@ namespace MidaDor.ListSelector
             {
                 tagTextBox.Text = Global.AddTagsToString(tagTextBox.Text, item.text);
             }
+            tagTextBox.Focus();
         }
         /// <summary>
         /// This overload writes to the image's Tags rather than to the tag text box.
