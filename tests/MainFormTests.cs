@@ -176,6 +176,18 @@ namespace gupr.Tests
             Click(form, "toolStripButton6_Click_1");
             Assert.True(right.FlipX && right.FlipY);
             Assert.False(left.FlipX || left.FlipY);
+
+            // Any other angle turns the picture too: at 45 the corners fall outside it.
+            using (Bitmap square = new Bitmap(40, 40))
+            {
+                using (Graphics g = Graphics.FromImage(square))
+                {
+                    g.Clear(Color.Red);
+                }
+                ImageUtilities.RotateFromAngle(square, 45, false, false);
+                Assert.Equal(0, square.GetPixel(1, 1).A);
+                Assert.Equal(Color.Red.ToArgb(), square.GetPixel(20, 20).ToArgb());
+            }
             form.Close();
         }
 
@@ -284,6 +296,12 @@ namespace gupr.Tests
             Select(form, 1);
             Select(form, 0);
             Assert.Equal("a jpg holidays 2007", Get<SelfTitledTextBox>(form, "edtTags").Text);
+
+            // A picker with no tag field leaves "Add all words" without effect.
+            ListItemSelector alone = new ListItemSelector();
+            alone.Source.Items.Add(new SelectorItem("Harbour Walk", null));
+            Get<ContextMenuStrip>(alone, "contextMenuStrip1").Tag = alone.Source;
+            Click(alone, "addAllWordsToTagsToolStripMenuItem_Click");
             form.Close();
         }
 
@@ -308,6 +326,24 @@ namespace gupr.Tests
             TreeNode pack = Get<TreeView>(form, "tree").Nodes[0];
             Assert.Equal("Weekend", pack.Text);
             Assert.Equal(picked, pack.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+
+            // Groups dragged onto the tree's empty space make a pack named after the first one.
+            MainForm.ListOfGroups dragged = new MainForm.ListOfGroups();
+            dragged.Add(form.groupPacks.allOfflineGroups[2]);
+            TreeView tree = Get<TreeView>(form, "tree");
+            Point empty = tree.PointToScreen(new Point(tree.Width - 2, tree.Height - 2));
+            Call(form, "tree_DragDrop", tree, new DragEventArgs(new DataObject(dragged), 0, empty.X, empty.Y, DragDropEffects.Copy, DragDropEffects.Copy));
+            Assert.Equal(dragged[0].GroupName, tree.Nodes[1].Text);
+            Assert.NotNull(form.groupPacks.GetGroupPackByName(dragged[0].GroupName));
+
+            // Dropped back onto the group list, the dragged group moves to where it fell.
+            Call(form, "FillListView", form.groupPacks.allOfflineGroups);
+            ListView list = Get<ListView>(form, "groupsListView1");
+            Rectangle first = list.Items[0].Bounds;
+            Point onFirst = list.PointToScreen(new Point(first.X + first.Width / 2, first.Y + first.Height / 2));
+            Call(form, "groupsListView1_DragDrop", list, new DragEventArgs(new DataObject(dragged), 0, onFirst.X, onFirst.Y, DragDropEffects.Move, DragDropEffects.Move));
+            Assert.Equal(dragged[0].GroupName, list.Items[0].Text);
+            Assert.Equal(3, list.Items.Count);
             form.Close();
         }
 
@@ -436,6 +472,22 @@ namespace gupr.Tests
             Assert.True(Holds(account.Descendants("group").Single(g => (string)g.Attribute("name") == "Flickr Central"), harbour));
             Assert.Equal(2, Directory.GetFiles(Path.Combine(Environment.GetEnvironmentVariable("FLICKRNET_STUB_DIR"), "photos")).Length);
             Assert.All(Photos(form).Items.Cast<ListViewItem>(), item => Assert.False(item.Checked));
+            // The JPEG made for the upload is gone, and so is the temp name it came from.
+            string temp = Get<string>(form, "LastTempFile");
+            Assert.False(File.Exists(temp));
+            Assert.False(File.Exists(Path.ChangeExtension(temp, ".tmp")));
+
+            // A photo goes with its own hide setting and watermark, whichever photo the window shows.
+            form.AddFilesFromArray(new string[] { Jpeg(folder, "pier.jpg") });
+            ImageFile pier = (ImageFile)Photos(form).Items[2].Tag;
+            pier.HideFromPublic = "1";
+            pier.Watermark = "Dana Whitfield";
+            Select(form, 1);
+            UploadStatus status;
+            Assert.True(form.UploadPhoto(pier, out status));
+            Assert.Equal("Hidden", (string)Stored(pier).Attribute("hiddenFromSearch"));
+            string photos = Path.Combine(Environment.GetEnvironmentVariable("FLICKRNET_STUB_DIR"), "photos");
+            Assert.NotEqual(File.ReadAllBytes(Path.Combine(photos, market.PictureID)), File.ReadAllBytes(Path.Combine(photos, pier.PictureID)));
             form.Close();
         }
 
@@ -508,7 +560,7 @@ namespace gupr.Tests
             form.AddFilesFromArray(new string[] { Jpeg(NewFolder(), "a.jpg") });
             Select(form, 0);
             Type(form, "edtTitle", "Harbour");
-            Type(form, "edtDescr", "Boats\r\nat dawn");
+            Type(form, "edtDescr", "Boats\r\nat dawn, café");
             Type(form, "edt1stComment", "From the pier");
             Get<TreeView>(form, "tree").Nodes.Add("Weekend");
             form.Close();
@@ -519,7 +571,7 @@ namespace gupr.Tests
             Assert.Equal(3, Get<ListItemSelector>(again, "lsGroups").Source.Items.Count);
             Assert.Equal("Short", again.PersistentSettings.WatermarkText);
             ImageFile back = (ImageFile)Photos(again).Items[0].Tag;
-            Assert.Equal(new string[] { "Harbour", "Boats\r\nat dawn", "From the pier" },
+            Assert.Equal(new string[] { "Harbour", "Boats\r\nat dawn, café", "From the pier" },
                 new string[] { back.Title, back.Description, back.FirstComment });
             // Mono's TreeNode reads back neither children nor checks (its writer and reader use
             // different keys), so only the packs themselves are checked here.

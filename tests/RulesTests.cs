@@ -13,7 +13,7 @@ namespace gupr.Tests
         {
             // "cat" is already inside "cats", so only "dog" is new.
             Assert.Equal("cats dog", Global.AddTagsToString("cats", "Cat Dog"));
-            // One letter, and words found inside "the to is as if", are never added.
+            // One letter, and the words of "the to is as if", are never added.
             Assert.Equal("sunset west", Global.AddTagsToString("", "The Sunset is to a West"));
         }
 
@@ -63,7 +63,7 @@ namespace gupr.Tests
         }
 
         [Fact]
-        public void MakeThumbnailFromImage_KeepsTheShape_CenteredInTheSquare()
+        public void MakeThumbnailFromImage_KeepsTheShape_CenteredInTheBox()
         {
             foreach (Size size in new Size[] { new Size(400, 200), new Size(200, 400) })
             {
@@ -82,6 +82,18 @@ namespace gupr.Tests
                     Assert.Equal(0, thumb.GetPixel(outside.X, outside.Y).A);
                     Assert.Equal(255, thumb.GetPixel(inside.X, inside.Y).A);
                 }
+            }
+            // Into a 100x40 box, 400x200 draws 80x40: the full height, with empty bands beside.
+            using (Bitmap photo = new Bitmap(400, 200))
+            {
+                using (Graphics g = Graphics.FromImage(photo))
+                {
+                    g.Clear(Color.Red);
+                }
+                Bitmap thumb = ImageUtilities.MakeThumbnailFromImage(photo, 100, 40);
+                Assert.Equal(0, thumb.GetPixel(5, 20).A);
+                Assert.Equal(255, thumb.GetPixel(80, 20).A);
+                Assert.Equal(255, thumb.GetPixel(50, 2).A);
             }
         }
 
@@ -109,7 +121,7 @@ namespace gupr.Tests
         }
 
         [Fact]
-        public void ProgressUpdate_SetsThePercent_AndKeepsTheCaptionForNull()
+        public void ProgressWindow_SetsThePercent_KeepsTheCaptionForNull_AndShowsAgainAfterAClose()
         {
             ModalProgressForm progress = new ModalProgressForm();
             progress.Update("Uploading", 3, 12);
@@ -120,6 +132,14 @@ namespace gupr.Tests
             progress.Update("Done", 9, 0);
             Assert.Equal("Done", progress.Text);
             Assert.Equal(50, progress.progressBar1.Value);
+
+            // Closing the window asks to cancel, and the next run shows it again.
+            progress.Start(null, "Uploading files");
+            progress.Close();
+            Assert.True(progress.CancelCurrentOperation);
+            progress.Start(null, "Uploading files");
+            Assert.True(progress.Visible);
+            progress.Stop();
             progress.Dispose();
         }
     }

@@ -62,7 +62,7 @@ namespace ResampleTest
             var nHeightIn = input.Length;
             // Covered counts finished lines across both passes and restarts at 0 on each call.
             covered = 0;
-            total = nWidth + nWidthIn;
+            total = (nWidth + nWidthIn) * nHeightIn;
 
             // rowBuffer holds the first pass result, nWidth by nWidthIn for each i, and the second
             // pass reads it to fill output.

@@ -149,6 +149,7 @@ namespace gupr
 			}
       catch (Exception e)
       {
+        this.Authentified = false;
         return e.Message;
       }
     }

@@ -21,9 +21,9 @@ namespace gupr {
 			foreach (string w in words) {
 				string word = w.Trim();
 				if (word.Length > 1) {
-					int i = Global.dontAdd.IndexOf(w);
+					int i = Array.IndexOf(Global.dontAdd.Split(' '), word);
 					if (i < 0) {
-						i = source.IndexOf(word);
+						i = (source + prepend).IndexOf(word);
 						if (i < 0) {
 							prepend.Append(" ");
 							prepend.Append(word);

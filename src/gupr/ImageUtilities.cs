@@ -203,18 +203,18 @@ public static void WatermarkText(string Copyright, Graphics grPhoto, string font
 
                 float aw, ah;
 
-                // With a square target (bmpRatio 1) the longer side fills the box and the other
-                // keeps the image's shape: 400x300 into 100x100 draws 100x75, centered at y 12.5.
-                // Areas outside the drawn image stay unpainted.
-                if (imageRatio < 1)
+                // The side that is longer for the box's shape fills the box and the other keeps the
+                // image's shape: 400x300 into 100x100 draws 100x75, centered at y 12.5, and into
+                // 96x64 it draws 85x64. Areas outside the drawn image stay unpainted.
+                if (imageRatio < bmpRatio)
                 {
-                    aw = width * bmpRatio * imageRatio;
-                    ah = height / bmpRatio;
+                    aw = height * imageRatio;
+                    ah = height;
                 }
                 else
                 {
-                    aw = width / bmpRatio;
-                    ah = height / imageRatio / bmpRatio;
+                    aw = width;
+                    ah = width / imageRatio;
                 }
                 graphic.DrawImage(image, width / 2 - aw / 2, height / 2 - ah / 2, aw, ah);
             }
@@ -267,6 +267,7 @@ public static void WatermarkText(string Copyright, Graphics grPhoto, string font
             g.RotateTransform(angle);
             g.TranslateTransform(-b.Width / 2f, -b.Height / 2f);
             g.DrawImage(b, new Point(0, 0));
+            g.Dispose();
             return returnBitmap;
         }   
 
@@ -393,7 +394,13 @@ public static void WatermarkText(string Copyright, Graphics grPhoto, string font
                         img.RotateFlip(RotateFlipType.Rotate270FlipNone);
                     break;
                 default:
-                    RotateImage(img, (float)Angle);
+                    // The turned copy replaces every pixel of img, its empty corners included.
+                    using (Bitmap rotated = RotateImage(img, (float)Angle))
+                    using (Graphics g = Graphics.FromImage(img))
+                    {
+                        g.CompositingMode = CompositingMode.SourceCopy;
+                        g.DrawImage(rotated, 0, 0, img.Width, img.Height);
+                    }
                     if (FlipX & FlipY)
                         img.RotateFlip(RotateFlipType.Rotate180FlipNone);
                     else if (FlipX)

@@ -10,6 +10,7 @@ using System.IO;
 using System.Net;
 using System.Net.Cache;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms.VisualStyles;
 using System.Runtime.Serialization.Formatters.Soap;
 using System.Diagnostics;
@@ -721,11 +722,14 @@ namespace gupr
             }
             // Make the image a jpg so we don't have problem with uploading
             LastTempFile = Path.ChangeExtension(Path.GetTempFileName(), ".jpg");
+            File.Delete(Path.ChangeExtension(LastTempFile, ".tmp"));
             // EXIF tags are written into the bitmap before Save so that they end up in the
             // uploaded temp file.
             UpdateEXIFTags(img, imgf);
-            img.Save(LastTempFile );
-            FileStream FileStreamIn = new FileStream(LastTempFile, FileMode.Open);
+            img.Save(LastTempFile, System.Drawing.Imaging.ImageFormat.Jpeg);
+            img.Dispose();
+            // The temp file goes when UploadPhoto closes the stream.
+            FileStream FileStreamIn = new FileStream(LastTempFile, FileMode.Open, FileAccess.Read, FileShare.Read, 4096, FileOptions.DeleteOnClose);
             return FileStreamIn;
         }
 
@@ -860,13 +864,12 @@ namespace gupr
                         break;
                 }
                 HiddenFromSearch hidden = HiddenFromSearch.None;
-                // "0" is cbHide index 0 ("don't hide"). The combo's current index 1 wins over the
-                // per-file value.
+                // "0" and "1" are cbHide indexes ("don't hide", "hide") stored on the photo.
                 if (img.HideFromPublic == "0")
                 {
                     hidden = HiddenFromSearch.Visible;
                 }
-                if (this.cbHide.SelectedIndex == 1)
+                if (img.HideFromPublic == "1")
                 {
                     hidden = HiddenFromSearch.Hidden;
                 }
@@ -1065,6 +1068,10 @@ namespace gupr
                 LogError(ex.Message,  null);
                 return false;
             }
+            finally
+            {
+                LastPhotoFileStream.Close();
+            }
             // Lets the UI repaint between photos.
             Application.DoEvents();
             return true;
@@ -1181,7 +1188,7 @@ namespace gupr
                 List<String> GroupsWithoutDuplicates = new List<String>();
                 // GroupIDs uses the same comma-joined form with a trailing comma, so empty pieces
                 // are skipped in the loop.
-                GroupsWithoutDuplicates.AddRange(img.GroupIDs.Split(new char[] { ',' }));
+                GroupsWithoutDuplicates.AddRange(img.GroupIDs.Split(new char[] { ',' }).Distinct());
 
                 foreach (String id in GroupsWithoutDuplicates)
                 {
@@ -2019,6 +2026,11 @@ namespace gupr
                 // gives 0, while 0 - 90 gives -90.
                 int newAngle = (x.angle + delta) % 360;
                 x.angle = newAngle;
+                // A photo that could not be read has no thumbnail to turn.
+                if (x.index < 0)
+                {
+                    continue;
+                }
                 System.Drawing.Image t = this.photoThumbs.Images[x.index];
                 // Only this click's turn and flip are applied to the thumbnail, because it already
                 // shows earlier ones. The upload applies the full angle and flips to the original file.
@@ -2310,8 +2322,13 @@ namespace gupr
                 // Allows 4 s to get a response and 20 s for each stream read.
                 request.Timeout = 4000;
                 request.ReadWriteTimeout = 20000;
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-                Stream responseStream = response.GetResponseStream();
+                // The icon is copied out so that the response can be closed at once.
+                MemoryStream responseStream = new MemoryStream();
+                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                {
+                    CopyStream(response.GetResponseStream(), responseStream);
+                }
+                responseStream.Position = 0;
                 Image currentImage = Image.FromStream(responseStream);
                 String cacheFile = Global.SettingsFolder + g.GroupId + ".jpg";
                 // Icons are cached per group id. An existing cache file is not overwritten.
@@ -2448,6 +2465,7 @@ namespace gupr
 
         private void groupsMenu_Opening(object sender, CancelEventArgs e)
         {
+            packsMenuItem.DropDownItems.Clear();
             foreach(GroupPack p in this.groupPacks.items)
             {
                 packsMenuItem.DropDownItems.Add(p.Name);
@@ -2508,7 +2526,11 @@ namespace gupr
             TreeNode n = this.tree.GetNodeAt(pos);
             ListOfGroups gl = e.Data.GetData(typeof(ListOfGroups)) as ListOfGroups;
             this.CreateGroupPack(n, gl);
-            n.Expand();
+            // A drop on empty space makes a new top-level pack inside CreateGroupPack.
+            if (n != null)
+            {
+                n.Expand();
+            }
 
         }
 
@@ -2528,7 +2550,8 @@ namespace gupr
             Point pos = new Point(e.X, e.Y);
             pos = this.groupsListView1.PointToClient(pos);
             ListViewItem l = this.groupsListView1.GetItemAt(pos.X, pos.Y);
-            OfflineGroup g = e.Data.GetData(typeof(OfflineGroup)) as OfflineGroup;
+            // The drag carries a ListOfGroups (groupsListView1_MouseDown); its first group moves.
+            OfflineGroup g = (e.Data.GetData(typeof(ListOfGroups)) as ListOfGroups)[0];
             ListViewItem o = g.tag as ListViewItem;
             ListViewItem p = o.Clone() as ListViewItem;
             this.groupsListView1.Items.Insert(l.Index, p);
@@ -2775,7 +2798,7 @@ namespace gupr
                 {
                     // Do the watermarking here
                     Graphics g = Graphics.FromImage(img);
-                    ImageUtilities.WatermarkText(this.edtWatermark.Text, g
+                    ImageUtilities.WatermarkText(imgf.Watermark, g
                                                  , PersistentSettings.WatermarkFont.Name, img.Width, img.Height
                                                  , PersistentSettings.HorizontalPosition, PersistentSettings.VerticalPosition
                                                  , PersistentSettings.WatermarkColor

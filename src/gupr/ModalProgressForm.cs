@@ -86,12 +86,13 @@ namespace gupr
         }
 
         /// <summary>
-        /// Closing the window counts as a cancel request, and the close is allowed.
+        /// Closing the window counts as a cancel request. A user's close is refused, so the form is
+        /// not disposed and the next Start can show it again; Stop hides it.
         /// </summary>
         private void ModalProgressForm_FormClosing(object sender, FormClosingEventArgs e)
         {
            this.CancelCurrentOperation = true;
-           e.Cancel = false;
+           e.Cancel = (e.CloseReason == CloseReason.UserClosing);
             if (crtOwner != null)
             {
               crtOwner.BringToFront();

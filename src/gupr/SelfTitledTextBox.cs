@@ -32,7 +32,7 @@ namespace gupr {
                 edit.Text = value;
                 // Whitespace-only text shows the hint here, whereas Leave shows it only for empty
                 // text.
-                hintLabel.Visible = (value.Trim() == string.Empty);
+                hintLabel.Visible = (edit.Text.Trim() == string.Empty);
             }
         }
 

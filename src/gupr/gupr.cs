@@ -36,7 +36,10 @@ namespace gupr
                 MessageBox.Show(string.Format("Serialization failed : {0}", e.Message));
                 return -1;
             }
-            serializationStream.Close();
+            finally
+            {
+                serializationStream.Close();
+            }
             return 0;
         }
 
@@ -47,6 +50,7 @@ namespace gupr
             {
                 Stream deserializationStream = File.Open(filename, FileMode.Open);
                 BinaryFormatter bf2 = new BinaryFormatter();
+                bf2.Binder = new TreeFileBinder();
 
                 object obj = null;
                 try
@@ -58,7 +62,10 @@ namespace gupr
                     MessageBox.Show(string.Format("De-Serialization failed : {0}", e.Message));
                     return -1;
                 }
-                deserializationStream.Close();
+                finally
+                {
+                    deserializationStream.Close();
+                }
 
                 ArrayList nodes_tmp = obj as ArrayList;
                 foreach(TreeNode n in nodes_tmp)
@@ -70,6 +77,25 @@ namespace gupr
             return -2;
         }
 
+        /// <summary>
+        /// Lets a tree file name only the types that a saved tree holds, so reading it makes no
+        /// other class.
+        /// </summary>
+        sealed class TreeFileBinder : SerializationBinder
+        {
+            static readonly Type[] allowed = { typeof(ArrayList), typeof(TreeNode), typeof(OwnerDrawPropertyBag),
+                typeof(Color), typeof(Font), typeof(FontStyle), typeof(GraphicsUnit) };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                foreach (Type t in allowed)
+                {
+                    if (t.FullName == typeName)
+                        return t;
+                }
+                throw new SerializationException("The tree file names an unexpected type: " + typeName);
+            }
+        }
     }
 
     public class ImageFile
@@ -230,7 +256,10 @@ namespace gupr
         {
             try
             {
-                FullBitmap = new Bitmap(Image.FromFile(filePath));
+                using (Image source = Image.FromFile(filePath))
+                {
+                    FullBitmap = new Bitmap(source);
+                }
                 width = FullBitmap.Width;
                 height = FullBitmap.Height;
                 return ImageUtilities.MakeThumbnailFromImage(FullBitmap,tw,th);
@@ -357,6 +386,8 @@ namespace gupr
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
+                // No thumbnail: the photo shows no picture rather than the previous photo's.
+                return -1;
             }
             return (imgL.Images.Count) - 1;
 
@@ -469,7 +500,7 @@ namespace gupr
         public static string EncodeTo64(string toEncode)
         {
             byte[] toEncodeAsBytes
-                  = System.Text.Encoding.ASCII.GetBytes(toEncode);
+                  = System.Text.Encoding.UTF8.GetBytes(toEncode);
             string returnValue
                   = System.Convert.ToBase64String(toEncodeAsBytes);
             return returnValue;
@@ -480,7 +511,7 @@ namespace gupr
             byte[] encodedDataAsBytes
                 = System.Convert.FromBase64String(encodedData);
             string returnValue =
-               System.Text.Encoding.ASCII.GetString(encodedDataAsBytes);
+               System.Text.Encoding.UTF8.GetString(encodedDataAsBytes);
             return returnValue;
         }
 
@@ -627,6 +658,8 @@ namespace gupr
             }
             catch
             {
+                // The caller logs what stopped the load.
+                throw;
             }
             finally
             {

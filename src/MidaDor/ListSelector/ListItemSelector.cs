@@ -302,6 +302,7 @@ namespace MidaDor.ListSelector
 
             Selection.Items.Clear();
             Source.Invalidate();
+            ShowEmptySelection();
 
             this.cbPackName.SelectedItem = null;
         }
@@ -634,7 +635,7 @@ namespace MidaDor.ListSelector
 
         public void AddAllWordsFromListToTags(ListBox src)
         {
-            if (src == null) return;
+            if (src == null || tagTextBox == null) return;
 
             // Every item in the list is added, whether or not it is highlighted.
             foreach (SelectorItem item in src.Items)
