@@ -2,13 +2,11 @@ using System;
 
 namespace ResampleTest
 {
-    // Summary:
-    //		Pre-defined Resampling filters
+    /// <summary>
+    /// Pre-defined resampling filters: the filter choices offered for resampling images.
+    /// </summary>
     public enum ResamplingFilters
     {
-        /// <summary>
-        /// Filter choices offered for resampling images.
-        /// </summary>
         Box, Triangle, Hermite, Bell, CubicBSpline, Lanczos3,
         Mitchell, Cosine, CatmullRom, Quadratic, QuadraticBSpline,
         CubicConvolution, Lanczos8

@@ -45,8 +45,8 @@ namespace ResampleTest
         }
 
         /// <summary>
-        /// Each input[i] is a 2-D array. Its first dimension is resampled from nChannels to nWidth
-        /// and its second from nWidthIn to nHeight, while the outer index i passes through
+        /// Each input[i] is a 2-D array. Its first dimension is resampled from nWidthIn to nWidth
+        /// and its second from nHeightIn to nHeight, while the outer index i passes through
         /// unchanged. Returns null for null or empty input or for a target size of 1 or less.
         /// </summary>
         public ushort[][,] Resample(ushort[][,] input, int nWidth, int nHeight)
@@ -57,29 +57,29 @@ namespace ResampleTest
 
             var f = ResamplingFilter.Create(filter);
 
-            var nChannels = input[0].GetLength(0);
-            var nWidthIn = input[0].GetLength(1);
-            var nHeightIn = input.Length;
+            var nWidthIn = input[0].GetLength(0);
+            var nHeightIn = input[0].GetLength(1);
+            var nChannels = input.Length;
             // Covered counts finished lines across both passes and restarts at 0 on each call.
             covered = 0;
-            total = (nWidth + nWidthIn) * nHeightIn;
+            total = (nWidth + nHeightIn) * nChannels;
 
-            // rowBuffer holds the first pass result, nWidth by nWidthIn for each i, and the second
+            // rowBuffer holds the first pass result, nWidth by nHeightIn for each i, and the second
             // pass reads it to fill output.
-            var rowBuffer = new UInt16[nHeightIn][,];
-            var output = new UInt16[nHeightIn][,];
+            var rowBuffer = new UInt16[nChannels][,];
+            var output = new UInt16[nChannels][,];
             var i = 0;
-            for (i = 0; i < nHeightIn; i++)
+            for (i = 0; i < nChannels; i++)
             {
-                rowBuffer[i] = new UInt16[nWidth, nWidthIn];
+                rowBuffer[i] = new UInt16[nWidth, nHeightIn];
                 output[i] = new UInt16[nWidth,nHeight];
 
 
             }
 
             // A scale below 1 means shrinking along that dimension; 400 to 100 gives 0.25.
-            var xScale = (double)nWidth / (double)nChannels;
-            var yScale = (double)nHeight / (double)nWidthIn;
+            var xScale = (double)nWidth / (double)nWidthIn;
+            var yScale = (double)nHeight / (double)nHeightIn;
 
             var contribX = new ContributorEntry[nWidth];
             var width = 0.0;
@@ -118,7 +118,7 @@ namespace ResampleTest
                         weight = f.GetValue((center - k - 0.5) * xScale);
                         // Taps outside the source and zero weights are dropped, so edge samples
                         // get fewer taps; wsum records what remains.
-                        if ((weight != 0) && (k >= 0) && (k < nChannels))
+                        if ((weight != 0) && (k >= 0) && (k < nWidthIn))
                         {
                             contribX[x].p[contribX[x].n].pixel = k;
                             contribX[x].p[contribX[x].n].weight = weight;
@@ -149,7 +149,7 @@ namespace ResampleTest
                     for (k = left; k <= right; k++)
                     {
                         weight = f.GetValue(center - k - 0.5);
-                        if ((weight != 0) && (k >= 0) && (k < nChannels))
+                        if ((weight != 0) && (k >= 0) && (k < nWidthIn))
                         {
                             contribX[x].p[contribX[x].n].pixel = k;
                             contribX[x].p[contribX[x].n].weight = weight;
@@ -162,9 +162,9 @@ namespace ResampleTest
                 }
 
             // apply filter to rows <- heaviest part of algorithm
-            for (i = 0; i < nHeightIn; i++)
+            for (i = 0; i < nChannels; i++)
             {
-                for (y = 0; y < nWidthIn; y++)
+                for (y = 0; y < nHeightIn; y++)
                 {
                     for (x = 0; x < nWidth; x++)
                     {
@@ -177,7 +177,7 @@ namespace ResampleTest
                         }
                         // Dividing by wsum keeps the level at the edges, where some taps were
                         // dropped. Results are clamped to the ushort range.
-                        rowBuffer[i][x, y] = (ushort)Math.Min(Math.Max((sum / contribX[x].wsum), 0), 65535);
+                        rowBuffer[i][x, y] = (ushort)Math.Min(Math.Max((sum / contribX[x].wsum), 0), ushort.MaxValue);
                     }
 
                     if (aborting)
@@ -205,7 +205,7 @@ namespace ResampleTest
                     for (k = left; k <= right; k++)
                     {
                         weight = f.GetValue((center - k - 0.5) * yScale);
-                        if ((weight != 0) && (k >= 0) && (k < nWidthIn))
+                        if ((weight != 0) && (k >= 0) && (k < nHeightIn))
                         {
                             contribY[y].p[contribY[y].n].pixel = k;
                             contribY[y].p[contribY[y].n].weight = weight;
@@ -232,7 +232,7 @@ namespace ResampleTest
                     for (k = left; k <= right; k++)
                     {
                         weight = f.GetValue(center - k - 0.5);
-                        if ((weight != 0) && (k >= 0) && (k < nWidthIn))
+                        if ((weight != 0) && (k >= 0) && (k < nHeightIn))
                         {
                             contribY[y].p[contribY[y].n].pixel = k;
                             contribY[y].p[contribY[y].n].weight = weight;
@@ -247,7 +247,7 @@ namespace ResampleTest
                 }
 
             // apply filter to columns
-            for (i = 0; i < nHeightIn; i++)
+            for (i = 0; i < nChannels; i++)
             {
                 for (x = 0; x < nWidth; x++)
                 {
@@ -261,7 +261,7 @@ namespace ResampleTest
                                 sum += rowBuffer[i][x, contribY[y].p[k].pixel] * weight;
                         }
                         // Clamped to the ushort range before the cast.
-                        output[i][x, y] = (ushort)Math.Min(Math.Max((sum / contribY[y].wsum), 0), 65535);
+                        output[i][x, y] = (ushort)Math.Min(Math.Max((sum / contribY[y].wsum), 0), ushort.MaxValue);
                     }
 
                     if (aborting)
