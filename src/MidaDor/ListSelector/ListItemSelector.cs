@@ -96,7 +96,7 @@ namespace MidaDor.ListSelector
             // marker is never shown to the user.
             bool markered = item.text.StartsWith("@new_");
 
-            f = item.text; ;
+            f = item.text;
             if (markered)
             {
                 f = f.Replace("@new_", "");
@@ -158,7 +158,7 @@ namespace MidaDor.ListSelector
 
             bool markered = item.text.StartsWith("@new_");
 
-            f = item.text; ;
+            f = item.text;
             if (markered)
             {
                 f = f.Replace("@new_", "");
@@ -462,7 +462,7 @@ namespace MidaDor.ListSelector
         /// </summary>
         private void cbPackName_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool reset = true;
+            bool addToSelection = true;
 
             // The combo box can hold plain strings, which are not packs, so those are ignored.
             if (!(cbPackName.SelectedItem is PackListItem) ) return;
@@ -470,7 +470,7 @@ namespace MidaDor.ListSelector
             //ctrl key held down, so replace the current selection
             if (ModifierKeys == Keys.Control)
             {
-                reset = false;
+                addToSelection = false;
             }
 
             
@@ -481,7 +481,7 @@ namespace MidaDor.ListSelector
 
             TreeNode tn = selpack.obj as TreeNode;
 
-            if (!reset)
+            if (!addToSelection)
             {
                 UnselectAll();
             }
