@@ -63,14 +63,14 @@ public static void WatermarkText(string Copyright, Graphics grPhoto, string font
         crFont = new Font(fontName, sizes[i], FontStyle.Bold);
         crSize = grPhoto.MeasureString(Copyright, crFont);
         // For example, a 1200 px wide photo needs text narrower than 400 px.
-        if ((ushort)crSize.Width < (ushort)(phWidth / 3))
+        if (crSize.Width < phWidth / 3)
             break;
     }
     //
     // Set the text start pos
     //
     int yPixlesFromBottom = (int)(phHeight * .03);
-    float yPosFromBottom = 0.0f;
+    float yPos = 0.0f;
 
     // The margin is 3% of phHeight, and y is the top of the text box. For phHeight 1000 and text
     // 40 high, Bottom gives 950, so the text's middle sits 30 px above the lower edge. Top gives
@@ -78,13 +78,13 @@ public static void WatermarkText(string Copyright, Graphics grPhoto, string font
     switch (va)
     {
         case VerticalAlign.Bottom:
-            yPosFromBottom = ((phHeight - yPixlesFromBottom) - (crSize.Height / 2));
+            yPos = ((phHeight - yPixlesFromBottom) - (crSize.Height / 2));
             break;
         case VerticalAlign.Top:
-            yPosFromBottom = ((yPixlesFromBottom) - (crSize.Height / 2));
+            yPos = ((yPixlesFromBottom) - (crSize.Height / 2));
             break;
         case VerticalAlign.Center:
-            yPosFromBottom = (phHeight / 2) - (crSize.Height / 2);
+            yPos = (phHeight / 2) - (crSize.Height / 2);
             break;
 
     }
@@ -128,28 +128,28 @@ public static void WatermarkText(string Copyright, Graphics grPhoto, string font
     // 255; 200 gives a shadow alpha of 100.
     if (BlackShadow)
     {
-        semiTransBrush2 = new SolidBrush(Color.FromArgb((int)(transparency / 2), Color.Black));
+        semiTransBrush2 = new SolidBrush(Color.FromArgb(transparency / 2, Color.Black));
     }
     else
     {
-        semiTransBrush2 = new SolidBrush(Color.FromArgb((int)(transparency / 2), color));       
+        semiTransBrush2 = new SolidBrush(Color.FromArgb(transparency / 2, color));       
     }
 
     //
     // Write the copyright Text shifted 2,2 pixel far from the other Text
     //
-    grPhoto.DrawString(Copyright, crFont, semiTransBrush2, new PointF(xPosFromLeft + 2, yPosFromBottom + 2), StrFormat);
+    grPhoto.DrawString(Copyright, crFont, semiTransBrush2, new PointF(xPosFromLeft + 2, yPos + 2), StrFormat);
    
 
     // 
     // Define a real brush for the Text
     //
-    SolidBrush semiTransBrush = new SolidBrush(Color.FromArgb((int)(transparency), color));
+    SolidBrush semiTransBrush = new SolidBrush(Color.FromArgb(transparency, color));
 
     //
     // Write the copyright real text
     //
-    grPhoto.DrawString(Copyright, crFont, semiTransBrush, new PointF(xPosFromLeft, yPosFromBottom), StrFormat);
+    grPhoto.DrawString(Copyright, crFont, semiTransBrush, new PointF(xPosFromLeft, yPos), StrFormat);
 }
 
 
@@ -252,21 +252,21 @@ public static void WatermarkText(string Copyright, Graphics grPhoto, string font
         /// <param name="image"></param>
         /// <param name="angle"></param>
         /// <returns></returns>
-        public static Bitmap RotateImage(Image b, float angle)
+        public static Bitmap RotateImage(Image image, float angle)
         {
             // The output keeps the input's size, so for turns other than 0 or 180 the corners are
             // cut off and the uncovered area stays empty. Turning 400x300 by 90 loses 50 px at the
             // top and at the bottom. The input is not changed.
-            Bitmap returnBitmap = new Bitmap(b.Width, b.Height);
+            Bitmap returnBitmap = new Bitmap(image.Width, image.Height);
             Graphics g = Graphics.FromImage(returnBitmap);
             //set the rotation point as the center into the matrix
             g.InterpolationMode = InterpolationMode.NearestNeighbor;
             // Translating, rotating, then translating back pivots the drawing around the image
             // center rather than the top-left corner.
-            g.TranslateTransform(b.Width / 2f, b.Height / 2f);
+            g.TranslateTransform(image.Width / 2f, image.Height / 2f);
             g.RotateTransform(angle);
-            g.TranslateTransform(-b.Width / 2f, -b.Height / 2f);
-            g.DrawImage(b, new Point(0, 0));
+            g.TranslateTransform(-image.Width / 2f, -image.Height / 2f);
+            g.DrawImage(image, new Point(0, 0));
             g.Dispose();
             return returnBitmap;
         }   
@@ -291,7 +291,7 @@ public static void WatermarkText(string Copyright, Graphics grPhoto, string font
         }
 
         /// <summary>
-        /// Rotates from orientation EXIF telisag
+        /// Rotates from orientation EXIF tag
         /// </summary>
         /// <param name="img"></param>
         /// <param name="imgF"></param>
@@ -340,10 +340,12 @@ public static void WatermarkText(string Copyright, Graphics grPhoto, string font
         }
 
         /// <summary>
-        /// Rotates from oreintation attr
+        /// Rotates by the photo's angle and flips it
         /// </summary>
         /// <param name="img"></param>
-        /// <param name="Orientation"></param>
+        /// <param name="Angle"></param>
+        /// <param name="FlipX"></param>
+        /// <param name="FlipY"></param>
         public static void RotateFromAngle(Image img, int Angle, bool FlipX, bool FlipY)
         {
             // RotateFlip handles only the exact quarter turns listed; 90 and -270 are the same
@@ -395,7 +397,7 @@ public static void WatermarkText(string Copyright, Graphics grPhoto, string font
                     break;
                 default:
                     // The turned copy replaces every pixel of img, its empty corners included.
-                    using (Bitmap rotated = RotateImage(img, (float)Angle))
+                    using (Bitmap rotated = RotateImage(img, Angle))
                     using (Graphics g = Graphics.FromImage(img))
                     {
                         g.CompositingMode = CompositingMode.SourceCopy;
