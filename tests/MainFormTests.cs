@@ -138,11 +138,11 @@ namespace gupr.Tests
             Control home = preview.Parent;
 
             Click(form, "preview_Click");
-            Assert.Same(form.ff, preview.Parent);
-            Assert.True(form.ff.Visible);
+            Assert.Same(form.fullScreen, preview.Parent);
+            Assert.True(form.fullScreen.Visible);
             Click(form, "preview_Click");
             Assert.Same(home, preview.Parent);
-            Assert.False(form.ff.Visible);
+            Assert.False(form.fullScreen.Visible);
             form.Close();
         }
 

@@ -115,7 +115,7 @@ namespace gupr
           }
           if (e.Bytes <= this.CurrentFileSize)
           {
-            if (this.CurrentFileSize > 0 && CurrentFileSize > 0)
+            if (this.CurrentFileSize > 0)
             {
   					  // Percentage of the current file, e.g. 512000 of 2048000 bytes gives 25.
   					  // This needs CurrentFileSize set before each upload; when it is zero the bar

@@ -28,7 +28,7 @@ namespace gupr
         public string LastLoginAttemptStatus = "";
         public ImageFile CurrentImageFile;
         public FlickrInterface flickr;
-        public fullScreenForm ff = new fullScreenForm();
+        public fullScreenForm fullScreen = new fullScreenForm();
         public ModalProgressForm progress = new ModalProgressForm();
         private FlickrState fState = FlickrState.OffLine;
         public GroupPacks groupPacks = new GroupPacks();
@@ -440,9 +440,9 @@ namespace gupr
             {
                 return;
             }
-            FlickrNet.Photosets mgi = flickr.API.PhotosetsGetList(flickr.CurrentUser.UserId);
+            FlickrNet.Photosets sets = flickr.API.PhotosetsGetList(flickr.CurrentUser.UserId);
             lsSets.Clear();
-            foreach (FlickrNet.Photoset ps in mgi.PhotosetCollection)
+            foreach (FlickrNet.Photoset ps in sets.PhotosetCollection)
             {
                 lsSets.Source.Items.Add(new SelectorItem(ps.Title, ps));
             }
@@ -959,9 +959,9 @@ namespace gupr
                                                  );
                                 flickr.API.PhotosSetPerms(
                                            photoId
-                                               , IsPublic == 0 ? false : true
-                                               , IsFamily == 0 ? false : true
-                                               , IsFriend == 0 ? false : true
+                                               , IsPublic != 0
+                                               , IsFamily != 0
+                                               , IsFriend != 0
                                                , FlickrNet.PermissionComment.Everybody
                                              , FlickrNet.PermissionAddMeta.Everybody
                                        );
@@ -1802,7 +1802,6 @@ namespace gupr
             if (img == null)
                 return "";
             String fileName = img.fileName;
-            String extensionWithoutDot = Path.GetExtension(fileName).TrimStart(new char[] { '.' });
             StringBuilder sb = new StringBuilder();
             // Every character that is not an ASCII letter or digit becomes a space. Example:
             // "IMG_0012.jpg" gives "IMG 0012 jpg ".
@@ -2601,17 +2600,17 @@ namespace gupr
             // parent.
             if (isFullScreen == true)
             {
-                ff.Hide();
-                ff.Controls.Remove(preview);
+                fullScreen.Hide();
+                fullScreen.Controls.Remove(preview);
                 splitContainer1.Panel1.Controls.Add(preview);
                 preview.Focus();
                 isFullScreen = false;
             }
             else
             {
-                ff.Controls.Add(preview);
-                ff.MaximizeBox = true;
-                ff.Show();
+                fullScreen.Controls.Add(preview);
+                fullScreen.MaximizeBox = true;
+                fullScreen.Show();
                 isFullScreen = true;
             }
         }

@@ -12,7 +12,7 @@ namespace gupr {
         }
 
         private void SelfTitledTextBox_Leave(object sender, EventArgs e) {
-            hintLabel.Visible = (edit.Text.ToString() == string.Empty);
+            hintLabel.Visible = (edit.Text == string.Empty);
         }
 
         public string HintText {

@@ -49,13 +49,13 @@ namespace gupr
             if (File.Exists(filename) == true)
             {
                 Stream deserializationStream = File.Open(filename, FileMode.Open);
-                BinaryFormatter bf2 = new BinaryFormatter();
-                bf2.Binder = new TreeFileBinder();
+                BinaryFormatter bf = new BinaryFormatter();
+                bf.Binder = new TreeFileBinder();
 
                 object obj = null;
                 try
                 {
-                    obj = bf2.Deserialize(deserializationStream);
+                    obj = bf.Deserialize(deserializationStream);
                 }
                 catch (SerializationException e)
                 {
